@@ -39,7 +39,7 @@ public class ShowCombatInfo : MonoBehaviour
     /// <summary>
     /// 显示英雄和佣兵的增值数值
     /// </summary>
-    public void ShowHeroHelper(string str,float num)
+    public void ShowHeroHelper(string str,float num = 0)
     {
         if (ShowHarmManage.instance.ShowOrHide)
         {
