@@ -18,6 +18,10 @@ static class Scene
     /// <summary>A new data folder holding these PlayerPrefs ("KEY=VALUE") and nothing else.</summary>
     public static void Data(params string[] prefs)
     {
+        if (Folder != null)
+        {
+            Directory.Delete(Folder, true);
+        }
         Folder = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Folder);
         Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", Folder);
