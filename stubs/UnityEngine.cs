@@ -274,7 +274,6 @@ namespace UnityEngine
     public class Component : Object
     {
         internal GameObject owner;
-        internal bool removed;
 
         public GameObject gameObject
         {
@@ -294,7 +293,7 @@ namespace UnityEngine
 
         internal bool alive
         {
-            get { return !removed && owner != null && !owner.destroyed; }
+            get { return owner != null && !owner.destroyed; }
         }
 
         public T GetComponent<T>() where T : class
