@@ -25,7 +25,8 @@ namespace UnityEngine
         {
             GameObject copy = original.Copy();
             copy.name = original.name + "(Clone)";
-            copy.Place(parent);
+            copy.Unmark();
+            copy.Link(parent);
             copy.Wake();
             return copy;
         }
@@ -85,18 +86,17 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Awake runs at once while the object is active; a RectTransform takes the Transform's place.
+        /// Awake runs at once while the object is active. A RectTransform takes the place of the
+        /// Transform, which has no parent or children yet wherever the start and the prefabs add it.
         /// </summary>
         public Component AddComponent(Type type)
         {
             if (type == typeof(RectTransform))
             {
-                RectTransform rect = new RectTransform();
-                rect.Take(root);
                 components.Remove(root);
-                root = rect;
-                Attach(rect, 0);
-                return rect;
+                root = new RectTransform();
+                Attach(root, 0);
+                return root;
             }
             Component component = (Component)Activator.CreateInstance(type);
             Attach(component, components.Count);
@@ -201,20 +201,7 @@ namespace UnityEngine
             return copy;
         }
 
-        internal void Place(Transform parent)
-        {
-            Unmark();
-            if (parent == null)
-            {
-                Engine.roots.Add(this);
-            }
-            else
-            {
-                Link(parent);
-            }
-        }
-
-        void Unmark()
+        internal void Unmark()
         {
             asset = false;
             foreach (Transform child in root.children)
@@ -305,7 +292,7 @@ namespace UnityEngine
     public class Transform : Component
     {
         internal Transform parentTransform;
-        internal List<Transform> children = new List<Transform>();
+        internal readonly List<Transform> children = new List<Transform>();
         Vector3 localPosition;
 
         public Transform parent
@@ -344,21 +331,6 @@ namespace UnityEngine
                 }
             }
             return found;
-        }
-
-        internal void Take(Transform other)
-        {
-            parentTransform = other.parentTransform;
-            children = other.children;
-            localPosition = other.localPosition;
-            foreach (Transform child in children)
-            {
-                child.parentTransform = this;
-            }
-            if (parentTransform != null)
-            {
-                parentTransform.children[parentTransform.children.IndexOf(other)] = this;
-            }
         }
     }
 
