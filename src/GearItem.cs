@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class GearItem : MonoBehaviour
+public class GearItem
 {
     private string scene_Name;
     private string game_Name;

@@ -205,8 +205,8 @@ public class Hero_GrowData : MonoBehaviour
         defend = XMLManage.instance.DataRead(data_Name_Defend, list[2].InnerText);
         speed = XMLManage.instance.DataRead(data_Name_Speed, list[3].InnerText);
 
-        // Rolled rates are at most 10 each, so any sum above 41 cannot come from SwitchGrow.
-        if (Blood + Attack + Defend + Speed > 41)
+        // Rolled rates are at most 10 each, so any sum above 40 cannot come from SwitchGrow.
+        if (Blood + Attack + Defend + Speed > 40)
         {
             XMLManage.instance.DataBUG();
         }

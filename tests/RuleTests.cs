@@ -105,7 +105,7 @@ public class RuleTests
         Data();
         StartBehindCheck(0.5f);
 
-        Hero_PropertyData.instance.Hero_ExpAdd(25000);
+        Hero_PropertyData.instance.Hero_ExpAdd(35000);
         Assert.Equal("3", Text("Property/Info/Rank/Number"));
         Assert.Equal("5,000/30,000", Text("Property/Info/Exp/Number"));
         Assert.Equal("90", Text("Property/Info/Attack/Number"));
