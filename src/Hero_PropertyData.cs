@@ -66,9 +66,9 @@ public class Hero_PropertyData : MonoBehaviour {
         number = Mathf.Round(number);
         Exp_Now += number;
         bool _bool = false;
-        // At most 50 level-ups are applied per call, each costing the new rank's Exp_Max. Any
-        // experience left over stays above Exp_Max until the next call. For example, Exp_Now 35000
-        // at rank 1 costs 10000 then 20000, giving rank 3 and leaving 5000.
+        // At most 50 level-ups are applied per call, each costing the Exp_Max of the rank it
+        // leaves. Any experience left over stays above Exp_Max until the next call. For example,
+        // Exp_Now 35000 at rank 1 costs 10000 then 20000, giving rank 3 and leaving 5000.
         for(int i = 0; i < 50; i++)
         {
             if(Exp_Now >= Exp_Max)
