@@ -20,7 +20,7 @@ public class UISwitchManage : MonoBehaviour
     Transform menuContent_Transform;//菜单内容面板
     GameObject detail_GameObject;
     GameObject hint_GameObject;
-    GameObject doTweeen_GameObject;
+    GameObject doTween_GameObject;
     GameObject combatHarm_GameObject;
 
     GameObject hero_GameObject;
@@ -70,7 +70,7 @@ public class UISwitchManage : MonoBehaviour
     public void ShowDoTween(string str)
     {
         // Needs MenuSwitchInit to have run first, or the prefab is still null.
-        GameObject go = Instantiate(doTweeen_GameObject, bossBG_Transform);
+        GameObject go = Instantiate(doTween_GameObject, bossBG_Transform);
 
         DoTweenManage doTweenManage = go.GetComponent<DoTweenManage>();
         doTweenManage.InfoChange(str);
@@ -153,7 +153,7 @@ public class UISwitchManage : MonoBehaviour
         menuContent_Transform = GameObject.Find("Canvas/MenuContent").GetComponent<Transform>();
         detail_GameObject = Resources.Load<GameObject>("Else/UI_Detail");
         hint_GameObject = Resources.Load<GameObject>("Else/UI_Hint");
-        doTweeen_GameObject = Resources.Load<GameObject>("Else/UI_DoTween");
+        doTween_GameObject = Resources.Load<GameObject>("Else/UI_DoTween");
         combatHarm_GameObject = Resources.Load<GameObject>("Else/Combat_HarmInfo");
 
         // Transform.Find also finds inactive children, so these lookups work even after the panels
