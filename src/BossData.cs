@@ -90,7 +90,7 @@ public class BossData : MonoBehaviour
         }
     }
     //把数据存储进文件里面
-    public void DataSave(bool bb)
+    public void DataSave(bool save_All)
     {
         XmlDocument doc = new XmlDocument();
         doc.XmlResolver = null;
@@ -99,7 +99,7 @@ public class BossData : MonoBehaviour
         XmlNode node = doc.SelectSingleNode("Boss");
         XmlNodeList list = node.ChildNodes;
 
-        if (bb)
+        if (save_All)
         {
             XMLManage.instance.DataSave(data_Name_Scene_Name, scene_Name);
             XMLManage.instance.DataSave(data_Name_Game_Name, game_Name);

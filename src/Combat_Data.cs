@@ -14,8 +14,8 @@ public class Combat_Data : MonoBehaviour {
     /// True also rebuilds the current boss from its template, which resets its blood; false keeps
     /// the boss as it is.
     /// </summary>
-    public void Combat_DataInit(bool b){
-        if(b){
+    public void Combat_DataInit(bool boss_Init){
+        if(boss_Init){
             Hero_PropertyData.instance.DataRead();
             Helper_JianShengData.instance.DataRead();
             Helper_YiShiData.instance.DataRead();
@@ -36,7 +36,7 @@ public class Combat_Data : MonoBehaviour {
     }//数据初始化
     
     /// <summary>
-    /// Boss is saved with false; the meaning of that flag lies in BossData.
+    /// The boss saves only its current blood.
     /// </summary>
     public void Combat_DataSave(){
         Hero_PropertyData.instance.DataSave();

@@ -65,7 +65,7 @@ public class Hero_PropertyData : MonoBehaviour {
         // Experience is kept in whole numbers.
         number = Mathf.Round(number);
         Exp_Now += number;
-        bool _bool = false;
+        bool rank_Up = false;
         // At most 50 level-ups are applied per call, each costing the Exp_Max of the rank it
         // leaves. Any experience left over stays above Exp_Max until the next call. For example,
         // Exp_Now 35000 at rank 1 costs 10000 then 20000, giving rank 3 and leaving 5000.
@@ -76,7 +76,7 @@ public class Hero_PropertyData : MonoBehaviour {
                 Exp_Now -= Exp_Max;
                 Rank += 1;
                 Exp_Max = Rank * 10000;
-                _bool = true;
+                rank_Up = true;
             }
             else
             {
@@ -85,7 +85,7 @@ public class Hero_PropertyData : MonoBehaviour {
             }
         }
         // Combat data is only rebuilt when at least one level was gained.
-        if (_bool)
+        if (rank_Up)
         {
             Combat_Data.instance.Combat_DataInit(false);
             Combat_Start.instance.Combat_PropertyAdd();
