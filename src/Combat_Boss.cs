@@ -92,9 +92,9 @@ public class Combat_Boss : MonoBehaviour
             {
                 // With 300 blood left, this rolls 0 to 150 gold, and the payout is never less than
                 // 1.
-                float a = UnityEngine.Random.Range(0, BossData.instance.Blood_Now / 2);
-                if (Mathf.Round(a) < 1) a = 1;
-                GoldData.instance.DataChange(Mathf.Round(a));
+                float gold = UnityEngine.Random.Range(0, BossData.instance.Blood_Now / 2);
+                if (Mathf.Round(gold) < 1) gold = 1;
+                GoldData.instance.DataChange(Mathf.Round(gold));
                 BossData.instance.Blood_Now = 0;
                 Combat_Over.instance.Boss_Die();
             }
@@ -102,9 +102,9 @@ public class Combat_Boss : MonoBehaviour
         else
         {
             // A 40-damage hit pays out 1 to 20 gold.
-            float a = UnityEngine.Random.Range(0, blood / 2);
-            if (Mathf.Round(a) < 1) a = 1;
-            GoldData.instance.DataChange(Mathf.Round(a));
+            float gold = UnityEngine.Random.Range(0, blood / 2);
+            if (Mathf.Round(gold) < 1) gold = 1;
+            GoldData.instance.DataChange(Mathf.Round(gold));
             BossData.instance.Blood_Now = BossData.instance.Blood_Now - blood;
         }
     }

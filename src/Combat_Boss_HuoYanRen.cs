@@ -39,24 +39,24 @@ public class Combat_Boss_HuoYanRen : MonoBehaviour
     public void Skill_2()
     {
         ShowCombatInfo.instance.ShowHeroDefend("火焰反噬", 0);
-        int ChouNumber = UnityEngine.Random.Range(0, 100); //闪躲的数值,
-        float myMiss= Hero_PropertyData.instance.Speed;
+        int num_Rate = UnityEngine.Random.Range(0, 100); //闪躲的数值,
+        float hero_Speed= Hero_PropertyData.instance.Speed;
 
         // Only the tier that contains the hero's Speed can hit: 80%, 65%, 40% or 15%. Above 1000
         // Speed, the hero is never hit.
-        if (myMiss <= 500 && ChouNumber < 80)
+        if (hero_Speed <= 500 && num_Rate < 80)
         {
             Combat_Hero.instance.Combat_Defend(BossData.instance.Attack);
         }
-        else if (myMiss <= 650 && ChouNumber < 65)
+        else if (hero_Speed <= 650 && num_Rate < 65)
         {
             Combat_Hero.instance.Combat_Defend(BossData.instance.Attack);
         }
-        else if (myMiss <= 800 && ChouNumber < 40)
+        else if (hero_Speed <= 800 && num_Rate < 40)
         {
             Combat_Hero.instance.Combat_Defend(BossData.instance.Attack);
         }
-        else if (myMiss <= 1000 && ChouNumber < 15)
+        else if (hero_Speed <= 1000 && num_Rate < 15)
         {
             Combat_Hero.instance.Combat_Defend(BossData.instance.Attack);
         }

@@ -15,10 +15,10 @@ public class Combat_Boss_PiaoFuYouLing : MonoBehaviour
     //飘来飘去
     public float Skill_1(float harm)
     {
-        int a = UnityEngine.Random.Range(0, 100); //闪躲的数值,
+        int num_Rate = UnityEngine.Random.Range(0, 100); //闪躲的数值,
 
         // A roll of 0 to 4 out of 0 to 99 gives a 5% chance to cancel the whole hit.
-        if (a < 5)
+        if (num_Rate < 5)
         {
             ShowCombatInfo.instance.ShowHeroDefend("飘来飘去",0);
             harm = 0;

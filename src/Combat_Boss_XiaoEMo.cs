@@ -15,10 +15,10 @@ public class Combat_Boss_XiaoEMo : MonoBehaviour
     //飞行
     public float Skill_1(float harm)
     {
-        int a = UnityEngine.Random.Range(0, 100); //闪躲的数值,
+        int num_Rate = UnityEngine.Random.Range(0, 100); //闪躲的数值,
 
         // A roll of 0 to 9 out of 0 to 99 gives a 10% chance to take no damage.
-        if (a < 10)
+        if (num_Rate < 10)
         {
             ShowCombatInfo.instance.ShowHeroDefend("飞行",0);
             harm = 0;

@@ -9,8 +9,8 @@ public class Combat_Helper_GeDou : MonoBehaviour{
     /// <summary>
     /// Skill chances in percent; 拳影 raises them to 80 and 30 and nothing lowers them again.
     /// </summary>
-    int s1=60;
-    int s2=20;
+    int skill_1_Rate=60;
+    int skill_2_Rate=20;
     void Awake(){
         instance=this;
     }
@@ -20,7 +20,7 @@ public class Combat_Helper_GeDou : MonoBehaviour{
     /// </summary>
     void Skill_1(){
         int rand=Random.Range(0,100);
-        if(rand<s1){
+        if(rand<skill_1_Rate){
             ShowCombatInfo.instance.ShowHeroHelper("格斗专精",0f);
             Combat_Boss.instance.Combat_Defend(Helper_GeDouData.instance.Attack);
             Skill_1();
@@ -40,7 +40,7 @@ public class Combat_Helper_GeDou : MonoBehaviour{
         for(int i=0;i<5;i++){
             Combat_Boss.instance.Combat_Defend(Helper_GeDouData.instance.Attack);
         }
-        if(rand<s2){
+        if(rand<skill_2_Rate){
             Skill_2_Info();
         }
     }//组合拳
@@ -48,8 +48,8 @@ public class Combat_Helper_GeDou : MonoBehaviour{
     void Skill_3(){
         if(Helper_GeDouData.instance.Rank>=100){
             ShowCombatInfo.instance.ShowHeroHelper("拳影",0f);
-            s1=80;
-            s2=30;
+            skill_1_Rate=80;
+            skill_2_Rate=30;
         }
     }//拳影
     

@@ -44,23 +44,23 @@ public class Combat_Helper_HuanShu : MonoBehaviour
     /// </summary>
     IEnumerator Skill_2_Info()
     {
-        float temp_Float = Helper_HuanShuData.instance.Attack * 0.1f;
+        float attack_Minus = Helper_HuanShuData.instance.Attack * 0.1f;
 
         //关于小数点后数值的取舍，四舍五入为主。不做任何多余操作。
-        temp_Float = Mathf.Round(temp_Float);
+        attack_Minus = Mathf.Round(attack_Minus);
 
-        if (BossData.instance.Attack > temp_Float + 1)
+        if (BossData.instance.Attack > attack_Minus + 1)
         {
-            BossData.instance.Attack -= temp_Float;
+            BossData.instance.Attack -= attack_Minus;
         }
         else
         {
-            temp_Float = BossData.instance.Attack - 1;
+            attack_Minus = BossData.instance.Attack - 1;
             BossData.instance.Attack = 1;
         }
         yield return new WaitForSeconds(2);
 
-        BossData.instance.Attack += temp_Float;
+        BossData.instance.Attack += attack_Minus;
     }
     private void Skill_3()
     {

@@ -74,10 +74,10 @@ public class Combat_Hero_Player : MonoBehaviour
 
         // Integer Range excludes the upper bound, so experience is 31..(Rank*10 + 29). Example:
         // Rank 5 gives 31..79.
-        float temp_Float = UnityEngine.Random.Range(1, Hero_PropertyData.instance.Rank * 10) + 30;
+        float exp = UnityEngine.Random.Range(1, Hero_PropertyData.instance.Rank * 10) + 30;
         //得到四舍五入后的值
-        temp_Float = Mathf.Round(temp_Float);
-        Hero_PropertyData.instance.Hero_ExpAdd(temp_Float);
+        exp = Mathf.Round(exp);
+        Hero_PropertyData.instance.Hero_ExpAdd(exp);
 
         float time = 100f / Hero_PropertyData.instance.Speed;
         Invoke("AttackBoss", time);

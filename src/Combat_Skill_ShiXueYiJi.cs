@@ -26,8 +26,8 @@ public class Combat_Skill_ShiXueYiJi : MonoBehaviour
                     //掉血
                     Combat_Hero_Player.instance.Combat_Hero_BloodLoss(Hero_PropertyData.instance.Rank * 1);
                     //对魔物造成大量伤害
-                    float temp_Float = Hero_PropertyData.instance.Attack * Skill_ShiXueYiJiData.instance.Rank * 0.002f;
-                    Combat_Boss.instance.Combat_Defend(Mathf.Round(Hero_PropertyData.instance.Attack + temp_Float));
+                    float harm_Add = Hero_PropertyData.instance.Attack * Skill_ShiXueYiJiData.instance.Rank * 0.002f;
+                    Combat_Boss.instance.Combat_Defend(Mathf.Round(Hero_PropertyData.instance.Attack + harm_Add));
                 }
                 else
                 {

@@ -13,46 +13,46 @@ public class Helper_Item_Base : MonoBehaviour {
     {
         // upNum is how many levels are bought in one press.
         int upNum = Helper_UpgradeNum.instance.Num;
-        float helperList = 0;
-        float costList = 0;
+        float helperRank = 0;
+        float cost = 0;
         if(helperEnum == Enum_Helper.剑圣)
         {
-            helperList = Helper_JianShengData.instance.Rank;
+            helperRank = Helper_JianShengData.instance.Rank;
         }
         else if(helperEnum == Enum_Helper.医师)
         {
-            helperList = Helper_YiShiData.instance.Rank;
+            helperRank = Helper_YiShiData.instance.Rank;
         }
         else if(helperEnum == Enum_Helper.刺客)
         {
-            helperList = Helper_CiKeData.instance.Rank;
+            helperRank = Helper_CiKeData.instance.Rank;
         }
         else if(helperEnum == Enum_Helper.元素)
         {
-            helperList = Helper_YuanSuData.instance.Rank;
+            helperRank = Helper_YuanSuData.instance.Rank;
         }
         else if(helperEnum == Enum_Helper.幻术)
         {
-            helperList = Helper_HuanShuData.instance.Rank;
+            helperRank = Helper_HuanShuData.instance.Rank;
         }
         else if(helperEnum == Enum_Helper.格斗)
         {
-            helperList = Helper_GeDouData.instance.Rank;
+            helperRank = Helper_GeDouData.instance.Rank;
         }
         // A helper below rank 1 costs a flat 10000 and gains exactly one level, whatever upNum is.
-        if (helperList < 1)
+        if (helperRank < 1)
         {
-            costList = 10000;
+            cost = 10000;
             upNum = 1;
         }
         else
         {
             // Level k costs (k-1) * 10000, summed over the levels being bought. From rank 3 with
             // upNum 2: (3+1+3+2)*2/2*10000 - 20000 = 70000, which is 30000 + 40000.
-            costList = (helperList + 1 + helperList + upNum) * upNum / 2 * 10000 - upNum * 10000;
+            cost = (helperRank + 1 + helperRank + upNum) * upNum / 2 * 10000 - upNum * 10000;
         }
         // Gold is taken first, and the helper is only upgraded when the payment succeeds.
-        if (GoldData.instance.DataChange(-(Mathf.Round(costList))))
+        if (GoldData.instance.DataChange(-(Mathf.Round(cost))))
         {
             if (helperEnum == Enum_Helper.剑圣)
             {

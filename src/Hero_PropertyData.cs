@@ -150,8 +150,8 @@ public class Hero_PropertyData : MonoBehaviour {
         // growth 60 gives 600, so defence is 500 and health gains 10000.
         if (Rank * Hero_GrowData.instance.Defend > 500)
         {
-            float _x = Rank * Hero_GrowData.instance.Defend - 500;
-            Blood_Max = Blood_Max + _x * 100;
+            float excess = Rank * Hero_GrowData.instance.Defend - 500;
+            Blood_Max = Blood_Max + excess * 100;
             Defend = 500;
         }
         else
@@ -161,8 +161,8 @@ public class Hero_PropertyData : MonoBehaviour {
         // Speed is capped at 500, and each point above it becomes 10 attack.
         if(Rank * Hero_GrowData.instance.Speed > 500)
         {
-            float _x = Rank * Hero_GrowData.instance.Speed - 500;
-            Attack = Attack + _x * 10;
+            float excess = Rank * Hero_GrowData.instance.Speed - 500;
+            Attack = Attack + excess * 10;
             Speed = 500;
         }
         else
