@@ -20,9 +20,9 @@ public class Combat_Boss : MonoBehaviour
     public void Combat_StartAttack()
     {
         // The attack interval in seconds is 100 / Speed, so a Speed of 50 attacks every 2 seconds.
-        float Time = 100 / BossData.instance.Speed;
+        float time = 100 / BossData.instance.Speed;
         // Invoke finds the method by name, so this string must match StartAttack exactly.
-        Invoke("StartAttack", Time);
+        Invoke("StartAttack", time);
     }
 
     //魔物停止攻击
@@ -118,8 +118,8 @@ public class Combat_Boss : MonoBehaviour
 
         // The next attack is scheduled after each hit, so a change to Speed takes effect on the
         // next swing.
-        float Time = 100 / BossData.instance.Speed;
-        Invoke("StartAttack", Time);
+        float time = 100 / BossData.instance.Speed;
+        Invoke("StartAttack", time);
     }
 
 
@@ -131,13 +131,13 @@ public class Combat_Boss : MonoBehaviour
     /// </summary>
     float Combat_Defend_Info(float harm)
     {
-        int Miss_Int = (int)BossData.instance.Defend;
+        int defend_Int = (int)BossData.instance.Defend;
 
         //每500防御减半
-        if(Miss_Int > 500)
+        if(defend_Int > 500)
         {
-            int result = Miss_Int / 500;
-            Miss_Int = Miss_Int % 500;
+            int result = defend_Int / 500;
+            defend_Int = defend_Int % 500;
 
             for(int i = 0;i < result;i++)
             {
@@ -145,7 +145,7 @@ public class Combat_Boss : MonoBehaviour
             }
         }
 
-        if(Miss_Int != 0) harm = harm * ((1000 - Convert.ToSingle(Miss_Int)) / 1000);
+        if(defend_Int != 0) harm = harm * ((1000 - Convert.ToSingle(defend_Int)) / 1000);
         if (harm < 1) harm = 1;
         else harm = Mathf.Round(harm);
 
@@ -153,18 +153,18 @@ public class Combat_Boss : MonoBehaviour
     }
     float Combat_Defend_Info(float harm,float num_Index)
     {
-        int Miss_Int = (int)BossData.instance.Defend;
+        int defend_Int = (int)BossData.instance.Defend;
         // num_Index is the percentage of defence ignored. Defence 1000 with 30 leaves 700, which
         // is one halving followed by × 0.7.
         num_Index = (100 - num_Index) / 100;
 
-        Miss_Int = (int)(Miss_Int * num_Index);
+        defend_Int = (int)(defend_Int * num_Index);
 
         //每500防御减半
-        if (Miss_Int > 500)
+        if (defend_Int > 500)
         {
-            int result = Miss_Int / 500;
-            Miss_Int = Miss_Int % 500;
+            int result = defend_Int / 500;
+            defend_Int = defend_Int % 500;
 
             for (int i = 0; i < result; i++)
             {
@@ -172,7 +172,7 @@ public class Combat_Boss : MonoBehaviour
             }
         }
 
-        if (Miss_Int != 0) harm = harm * ((1000 - Convert.ToSingle(Miss_Int)) / 1000);
+        if (defend_Int != 0) harm = harm * ((1000 - Convert.ToSingle(defend_Int)) / 1000);
         if (harm < 1) harm = 1;
         else harm = Mathf.Round(harm);
 

@@ -87,13 +87,13 @@ public class Combat_Hero_Player : MonoBehaviour
     {
         int num;
 
-        int temp_Int = (int)Hero_PropertyData.instance.Defend;
+        int defend_Int = (int)Hero_PropertyData.instance.Defend;
 
-        if (temp_Int > 500)
+        if (defend_Int > 500)
         {
-            num = temp_Int / 500;
+            num = defend_Int / 500;
 
-            temp_Int %= 500;
+            defend_Int %= 500;
 
             for (int i = 0; i < num; i++)
             {
@@ -101,9 +101,9 @@ public class Combat_Hero_Player : MonoBehaviour
             }
         }
 
-        if (temp_Int != 0)
+        if (defend_Int != 0)
         {
-            harm *= (1000 - temp_Int) / 1000f;
+            harm *= (1000 - defend_Int) / 1000f;
         }
 
         if (harm < 1)
@@ -124,27 +124,27 @@ public class Combat_Hero_Player : MonoBehaviour
     {
         int num;
 
-        int temp_Int = (int)Hero_PropertyData.instance.Defend;
+        int defend_Int = (int)Hero_PropertyData.instance.Defend;
 
         // Example: num_Index 30 keeps 70% of defence, so 1000 defence counts as 700.
         num_Index = (100 - num_Index) / 100;
 
-        temp_Int = (int)(temp_Int * num_Index);
+        defend_Int = (int)(defend_Int * num_Index);
 
-        if (temp_Int > 500)
+        if (defend_Int > 500)
         {
-            num = temp_Int / 500;
+            num = defend_Int / 500;
 
-            temp_Int %= 500;
+            defend_Int %= 500;
 
             for (int i = 0; i < num; i++)
             {
                 harm *= 0.5f;
             }
         }
-        if (temp_Int != 0)
+        if (defend_Int != 0)
         {
-            harm *= (1000-temp_Int) / 1000f;
+            harm *= (1000-defend_Int) / 1000f;
         }
         if (harm < 1)
         {

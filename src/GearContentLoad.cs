@@ -35,8 +35,8 @@ public class GearContentLoad : MonoBehaviour
     }
     public void ReadGearItem(GameObject go, GearItem item)
     {
-        Transform transform = go.GetComponent<Transform>();
+        Transform go_Transform = go.GetComponent<Transform>();
         go.name = item.Scene_Name;
-        transform.Find("Name").GetComponent<Text>().text = item.Game_Name;
+        go_Transform.Find("Name").GetComponent<Text>().text = item.Game_Name;
     }
 }

@@ -37,9 +37,9 @@ public class HelperContentLoad : MonoBehaviour
     }
     public void ReadHelperItem(GameObject go, HelperItem item)
     {
-        Transform transform = go.GetComponent<Transform>();
+        Transform go_Transform = go.GetComponent<Transform>();
         go.name = item.Scene_Name;
-        transform.Find("Name").GetComponent<Text>().text = item.Game_Name;
-        transform.Find("Skill").GetComponent<Text>().text = item.Skill;
+        go_Transform.Find("Name").GetComponent<Text>().text = item.Game_Name;
+        go_Transform.Find("Skill").GetComponent<Text>().text = item.Skill;
     }
 }

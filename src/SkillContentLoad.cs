@@ -35,9 +35,9 @@ public class SkillContentLoad : MonoBehaviour
     }
     public void ReadSkillItem(GameObject go,SkillItem item)
     {
-        Transform transform = go.GetComponent<Transform>();
+        Transform go_Transform = go.GetComponent<Transform>();
         go.name = item.Scene_Name;
-        transform.Find("Name").GetComponent<Text>().text = item.Game_Name;
-        transform.Find("Info").GetComponent<Text>().text = item.Info;
+        go_Transform.Find("Name").GetComponent<Text>().text = item.Game_Name;
+        go_Transform.Find("Info").GetComponent<Text>().text = item.Info;
     }
 }
