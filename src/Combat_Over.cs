@@ -181,10 +181,9 @@ public class Combat_Over : MonoBehaviour{
     }//奖励计算
     /// <summary>
     /// Returns a random value from 0.5 to 1.5 times num, at least 1, rounded. Example: 10 gives 5
-    /// to 15. The rank value is read but never used.
+    /// to 15.
     /// </summary>
     float AwardCalc(float num){
-        float rank=Hero_PropertyData.instance.Rank;
         num=Random.Range(num*0.5f,num*1.5f);
         if(num<1){
             num=1;

@@ -39,11 +39,11 @@ public class Helper_UpgradeNum : MonoBehaviour {
         m_Transform = gameObject.GetComponent<Transform>();
 
         m_Color =new Color32(80, 195, 70, 255);
-        b1_Transform = m_Transform.Find("Num_1").GetComponent<Transform>();
-        b2_Transform = m_Transform.Find("Num_2").GetComponent<Transform>();
-        b3_Transform = m_Transform.Find("Num_3").GetComponent<Transform>();
-        b4_Transform = m_Transform.Find("Num_4").GetComponent<Transform>();
-        b5_Transform = m_Transform.Find("Num_5").GetComponent<Transform>();
+        b1_Transform = m_Transform.Find("Num_1");
+        b2_Transform = m_Transform.Find("Num_2");
+        b3_Transform = m_Transform.Find("Num_3");
+        b4_Transform = m_Transform.Find("Num_4");
+        b5_Transform = m_Transform.Find("Num_5");
 
         button_1 = b1_Transform.GetComponent<Button>();
         button_2 = b2_Transform.GetComponent<Button>();

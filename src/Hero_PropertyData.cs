@@ -51,7 +51,7 @@ public class Hero_PropertyData : MonoBehaviour {
         // use it.
         instance = this;
         m_Transform = this.gameObject.GetComponent<Transform>();
-        info_Transform = m_Transform.Find("Info").GetComponent<Transform>();
+        info_Transform = m_Transform.Find("Info");
         // Makes sure the XML file exists and is not empty before anything loads it.
         DataJudge();
         // The read is delayed by 0.01s, so it runs after the other objects' Awake calls. It reads

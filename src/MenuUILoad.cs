@@ -22,8 +22,7 @@ public class MenuUILoad : MonoBehaviour
     public void LoadMenuItem()
     {
         Transform Menu = GameObject.Find("Canvas/Menu").GetComponent<Transform>();
-        // The count of 6 must stay equal to the length of both name arrays.
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < scene_Name.Length; i++)
         {
             GameObject go=Instantiate(prefab_Menu,Menu);
 
